@@ -1,0 +1,300 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using SelreVik.NA.Core.Common;
+
+namespace SelreVik.NA.Main.ValueCalculus
+{
+    public class NewtonCotes : Form
+    {
+        public NewtonCotes()
+        {
+            this.InitializeComponent();
+            this.comboBox1.SelectedIndex = 0;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string strFun = this.txtFun.Text;
+                double down = NAUtil.ValReadFraction(this.textBox2.Text);
+                double up = NAUtil.ValReadFraction(this.textBox3.Text);
+                int n = Convert.ToInt32(this.comboBox1.Text);
+                // C[n, k+1] is the integer weight of node k for n subdivisions. Row 0 and column 0
+                // are never read, and entries beyond n+1 in a row stay 0.
+                int[,] C = new int[9, 10];
+                C[1, 1] = 1;
+                C[1, 2] = 1;
+                C[2, 1] = 1;
+                C[2, 3] = 1;
+                C[2, 2] = 4;
+                C[3, 1] = 1;
+                C[3, 4] = 1;
+                C[3, 2] = 3;
+                C[3, 3] = 3;
+                C[4, 1] = 7;
+                C[4, 5] = 7;
+                C[4, 2] = 0x20;
+                C[4, 4] = 0x20;
+                C[4, 3] = 12;
+                C[5, 1] = 0x13;
+                C[5, 6] = 0x13;
+                C[5, 2] = 0x4b;
+                C[5, 5] = 0x4b;
+                C[5, 3] = 0x32;
+                C[5, 4] = 0x32;
+                C[6, 1] = 0x29;
+                C[6, 7] = 0x29;
+                C[6, 2] = 0xd8;
+                C[6, 6] = 0xd8;
+                C[6, 3] = 0x1b;
+                C[6, 4] = 0x110;
+                C[6, 5] = 0x1b;
+                C[7, 1] = 0x2ef;
+                C[7, 8] = 0x2ef;
+                C[7, 2] = 0xdf9;
+                C[7, 7] = 0xdf9;
+                C[7, 3] = 0x52b;
+                C[7, 6] = 0x52b;
+                C[7, 4] = 0xbad;
+                C[7, 5] = 0xbad;
+                C[8, 1] = 0x3dd;
+                C[8, 9] = 0x3dd;
+                C[8, 2] = 0x170c;
+                C[8, 8] = 0x170c;
+                C[8, 3] = -928;
+                C[8, 7] = -928;
+                C[8, 4] = 0x2900;
+                C[8, 6] = 0x2900;
+                C[8, 5] = -4540;
+                // Parsing or evaluation errors anywhere in this block are logged and shown by the
+                // catch below.
+                double[] x = new double[n + 1];
+                int[] pos = new int[n + 1];
+                // Equal bounds are accepted. They give h = 0 and an integral of 0.
+                if (up < down)
+                {
+                    MessageBox.Show("上下界值输入有误。");
+                    return;
+                }
+                double h = (up - down) / ((double)n);
+                int mtmp = 0;
+                // mtmp is the divisor paired with row n of C. The combo box only offers 1 to 8, so
+                // mtmp is never 0 here.
+                switch (n)
+                {
+                    case 1:
+                        {
+                            mtmp = 2;
+                            break;
+                        }
+                    case 2:
+                        {
+                            mtmp = 6;
+                            break;
+                        }
+                    case 3:
+                        {
+                            mtmp = 8;
+                            break;
+                        }
+                    case 4:
+                        {
+                            mtmp = 90;
+                            break;
+                        }
+                    case 5:
+                        {
+                            mtmp = 0x120;
+                            break;
+                        }
+                    case 6:
+                        {
+                            mtmp = 840;
+                            break;
+                        }
+                    case 7:
+                        {
+                            mtmp = 0x4380;
+                            break;
+                        }
+                    case 8:
+                        {
+                            mtmp = 0x6ebe;
+                            break;
+                        }
+                }
+                for (int i = 0; i <= n; i++)
+                {
+                    // This gives n+1 equally spaced nodes that include both bounds. For example,
+                    // [0, 2] with n = 2 gives 0, 1, 2.
+                    x[i] = down + (((double)i) * h);
+                    pos[i] = C[n, i + 1];
+                }
+                double f = 0.0;
+                for (int k = 0; k <= n; k++)
+                {
+                    double xkvalue = x[k];
+                    f += ((double)pos[k]) * OperandMethod.Operand(strFun, xkvalue);
+                }
+                // The result is (up - down) / mtmp * Σ C[n,k+1]·f(x_k). For n = 1 this is (b -
+                // a)(f(a) + f(b)) / 2. For n = 2 it is (b - a)(f(a) + 4f(mid) + f(b)) / 6.
+                f = (f * (up - down)) / ((double)mtmp);
+                this.textBox4.Text = string.Concat(new object[] { "此函数式在区间[", down, ",", up, "]的积分值是：", Environment.NewLine, "    ", f });
+                // The list is replaced rather than appended to, so only the function just
+                // integrated is plotted.
+                this.ucFun1.DrawFunList = new List<FunValueList>();
+                this.ucFun1.DrawFunList.Add(new FunValueList(down, up, strFun));
+                this.ucFun1.DrawFun();
+            }
+            catch (Exception ex)
+            {
+                System.Logger.SimpleLogger.GetInstance().Error(ex.ToString());
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.label1 = new Label();
+            this.txtFun = new TextBox();
+            this.label2 = new Label();
+            this.textBox2 = new TextBox();
+            this.label3 = new Label();
+            this.textBox3 = new TextBox();
+            this.label4 = new Label();
+            this.comboBox1 = new ComboBox();
+            this.button1 = new Button();
+            this.label5 = new Label();
+            this.textBox4 = new TextBox();
+            this.panel1 = new Panel();
+            this.ucFun1 = new UC.UCFun();
+            this.panel1.SuspendLayout();
+            base.SuspendLayout();
+            this.label1.AutoSize = true;
+            this.label1.Location = new Point(0x18, 0x12);
+            this.label1.Name = "label1";
+            this.label1.Size = new Size(0x34, 15);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "函数式";
+            this.txtFun.Location = new Point(3, 0x2c);
+            this.txtFun.Name = "txtFun";
+            this.txtFun.Size = new Size(360, 0x19);
+            this.txtFun.TabIndex = 1;
+            this.label2.AutoSize = true;
+            this.label2.Location = new Point(0x5c, 0x69);
+            this.label2.Name = "label2";
+            this.label2.Size = new Size(0x25, 15);
+            this.label2.TabIndex = 2;
+            this.label2.Text = "下界";
+            this.textBox2.Location = new Point(0x8d, 0x66);
+            this.textBox2.Name = "textBox2";
+            this.textBox2.Size = new Size(0x79, 0x19);
+            this.textBox2.TabIndex = 3;
+            this.label3.AutoSize = true;
+            this.label3.Location = new Point(0x5c, 170);
+            this.label3.Name = "label3";
+            this.label3.Size = new Size(0x25, 15);
+            this.label3.TabIndex = 4;
+            this.label3.Text = "上界";
+            this.textBox3.Location = new Point(0x8d, 160);
+            this.textBox3.Name = "textBox3";
+            this.textBox3.Size = new Size(0x79, 0x19);
+            this.textBox3.TabIndex = 5;
+            this.label4.AutoSize = true;
+            this.label4.Location = new Point(0x5c, 220);
+            this.label4.Name = "label4";
+            this.label4.Size = new Size(0x25, 15);
+            this.label4.TabIndex = 6;
+            this.label4.Text = "等分";
+            this.comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBox1.FormattingEnabled = true;
+            this.comboBox1.Items.AddRange(new object[] { "1", "2", "3", "4", "5", "6", "7", "8" });
+            this.comboBox1.Location = new Point(0x8d, 0xd4);
+            this.comboBox1.Name = "comboBox1";
+            this.comboBox1.Size = new Size(0x79, 0x17);
+            this.comboBox1.TabIndex = 7;
+            this.button1.Location = new Point(0x21, 290);
+            this.button1.Name = "button1";
+            this.button1.Size = new Size(0x131, 0x17);
+            this.button1.TabIndex = 8;
+            this.button1.Text = "牛顿-柯特斯（Newton-Cotes）积分";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.label5.AutoSize = true;
+            this.label5.Location = new Point(0x2e, 350);
+            this.label5.Name = "label5";
+            this.label5.Size = new Size(0x43, 15);
+            this.label5.TabIndex = 9;
+            this.label5.Text = "积分结果";
+            this.textBox4.Location = new Point(0x21, 0x179);
+            this.textBox4.Multiline = true;
+            this.textBox4.Name = "textBox4";
+            this.textBox4.ReadOnly = true;
+            this.textBox4.ScrollBars = ScrollBars.Vertical;
+            this.textBox4.Size = new Size(0x131, 0xca);
+            this.textBox4.TabIndex = 10;
+            this.panel1.BorderStyle = BorderStyle.FixedSingle;
+            this.panel1.Controls.Add(this.textBox4);
+            this.panel1.Controls.Add(this.label5);
+            this.panel1.Controls.Add(this.button1);
+            this.panel1.Controls.Add(this.comboBox1);
+            this.panel1.Controls.Add(this.label4);
+            this.panel1.Controls.Add(this.textBox3);
+            this.panel1.Controls.Add(this.label3);
+            this.panel1.Controls.Add(this.textBox2);
+            this.panel1.Controls.Add(this.label2);
+            this.panel1.Controls.Add(this.txtFun);
+            this.panel1.Controls.Add(this.label1);
+            this.panel1.Location = new Point(0x267, 20);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new Size(370, 602);
+            this.panel1.TabIndex = 1;
+            this.ucFun1.BorderStyle = BorderStyle.FixedSingle;
+            this.ucFun1.Location = new Point(5, 20);
+            this.ucFun1.Name = "ucFun1";
+            this.ucFun1.Size = new Size(602, 602);
+            this.ucFun1.TabIndex = 2;
+            base.AutoScaleDimensions = new SizeF(8f, 15f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.ClientSize = new Size(0x3e5, 0x29b);
+            base.Controls.Add(this.ucFun1);
+            base.Controls.Add(this.panel1);
+            base.FormBorderStyle = FormBorderStyle.FixedDialog;
+            base.MaximizeBox = false;
+            base.Name = "NewtonCotes";
+            base.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "数值微积分—牛顿-柯特斯（Newton-Cotes）公式";
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            base.ResumeLayout(false);
+        }
+
+        private ComboBox comboBox1;
+        private IContainer components = null;
+        private Label label1;
+        private Label label2;
+        private Label label3;
+        private Label label4;
+        private Label label5;
+        private Panel panel1;
+        private TextBox textBox2;
+        private TextBox textBox3;
+        private TextBox textBox4;
+        private TextBox txtFun;
+        private Button button1;
+        private UC.UCFun ucFun1;
+    }
+}
