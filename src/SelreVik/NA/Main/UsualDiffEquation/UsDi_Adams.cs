@@ -1,0 +1,14 @@
+using System;
+using System.Windows.Forms;
+
+namespace SelreVik.NA.Main.UsualDiffEquation
+{
+    // PLACEHOLDER until the issue "Ordinary differential equations: the three 常微分方程的数值解法 forms" is resolved.
+    public class UsDi_Adams : Form
+    {
+        public UsDi_Adams()
+        {
+            throw new NotImplementedException("Ordinary differential equations: the three 常微分方程的数值解法 forms");
+        }
+    }
+}
