@@ -33,8 +33,25 @@ namespace System.Database
     public abstract class BaseEntity
     {
         const string Todo = "Build, start, CI, and the data layer the notices run on";
-        public static DatabaseType GetDatabaseType() { throw new NotImplementedException(Todo); }
-        public static string GetConnectionString() { throw new NotImplementedException(Todo); }
+        /// <summary>
+        /// The database type named by the appSetting DatabaseType of App.config.
+        /// </summary>
+        public static DatabaseType GetDatabaseType()
+        {
+            return (DatabaseType)Enum.Parse(typeof(DatabaseType), Configuration.ConfigurationManager.AppSettings["DatabaseType"]);
+        }
+
+        /// <summary>
+        /// The appSetting ConnectionString of App.config; a relative Data Source lies under the program folder.
+        /// </summary>
+        public static string GetConnectionString()
+        {
+            var builder = new Data.Common.DbConnectionStringBuilder();
+            builder.ConnectionString = Configuration.ConfigurationManager.AppSettings["ConnectionString"];
+            string file = ((string)builder["Data Source"]).Replace('\\', IO.Path.DirectorySeparatorChar);
+            builder["Data Source"] = IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file);
+            return builder.ConnectionString;
+        }
         public abstract int DelInsert();
         public abstract int DelInsertEx();
         public abstract int Insert();
