@@ -22,8 +22,14 @@ namespace SelreVik.NA.Core.Subject
         /// </summary>
         public const int MaxSteps = 1000;
 
+        /// <summary>
+        /// 选主元后仍有零主元时的消息
+        /// </summary>
         public const string Singular = "系数矩阵奇异（主元为零），方程组没有唯一解。";
 
+        /// <summary>
+        /// 迭代超过最大次数仍未达到精度时的异常
+        /// </summary>
         public static Exception NotConverge()
         {
             return new ArithmeticException(string.Format("迭代 {0} 次后仍未达到精度要求，迭代不收敛。", MaxSteps));
@@ -137,6 +143,9 @@ namespace SelreVik.NA.Core.Subject
             return v;
         }
 
+        /// <summary>
+        /// 矩阵的转置
+        /// </summary>
         public static double[,] Transpose(double[,] M)
         {
             int n = M.GetLength(0), m = M.GetLength(1);

@@ -59,7 +59,7 @@ namespace SelreVik.NA.Core.Subject
         }
 
         /// <summary>
-        /// 幂法求按模最大的特征值：v=A*u，m为v中按模最大的分量，u=v/m，直到相邻两次m之差小于precision。
+        /// 幂法求按模最大的特征值：v=A*u，m为v中按模最大的分量，u=v/m，直到相邻两次的m与u之差都小于precision。
         /// values为各次的u，IAM为主特征值，IXM为特征向量
         /// </summary>
         public static void MiMethod(double[,] A, double precision, double[] U0, ref List<double[]> values, ref double IAM, ref double[] IXM)
@@ -102,7 +102,7 @@ namespace SelreVik.NA.Core.Subject
 
         /// <summary>
         /// 规范化的幂迭代：v=step(u)，m为v中按模最大的分量，u=v/m，特征值的近似为m（inverse为true时为1/m），
-        /// 直到相邻两次的近似值之差小于precision。us、estimates、vs依次记下各次的u、近似值、v。
+        /// 直到相邻两次的近似值与u各分量之差都小于precision。us、estimates、vs依次记下各次的u、近似值、v。
         /// </summary>
         static void Power(Func<double[], double[]> step, double[] U0, double precision, bool inverse, List<double[]> us, List<double> estimates, List<double[]> vs)
         {
@@ -116,14 +116,19 @@ namespace SelreVik.NA.Core.Subject
                         m = vi;
                 if (m == 0)
                     throw new ArithmeticException("迭代向量为零向量，不能继续迭代，请另选初始向量u0。");
+                double estimate = inverse ? 1 / m : m;
+                double change = k > 0 ? Math.Abs(estimate - estimates[k - 1]) : double.PositiveInfinity;
+                double[] old = u;
                 u = new double[v.Length];
                 for (int i = 0; i < v.Length; i++)
+                {
                     u[i] = v[i] / m;
-                double estimate = inverse ? 1 / m : m;
+                    change = Math.Max(change, Math.Abs(u[i] - old[i]));
+                }
                 us.Add(u);
                 estimates.Add(estimate);
                 vs.Add(v);
-                if (k > 0 && Math.Abs(estimate - estimates[k - 1]) < precision)
+                if (change < precision)
                     return;
             }
             throw Elimination.NotConverge();
