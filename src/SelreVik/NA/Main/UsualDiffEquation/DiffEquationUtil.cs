@@ -11,7 +11,7 @@ namespace SelreVik.NA.Main.UsualDiffEquation
     {
         /// <summary>
         /// 读入 x0、y0、终点x 与步数 n，给出节点 x_i = x0 + i*h（h = (终点x - x0)/n）和只填了 y_0 的 y；
-        /// 终点x不大于 x0 或 n 小于 minSteps 时提示并返回 false
+        /// 终点x不大于 x0、n 不是整数或小于 minSteps 时提示并返回 false
         /// </summary>
         public static bool ReadInput(string x0Text, string y0Text, string endText, string nText, int minSteps, out double[] x, out double[] y)
         {
@@ -20,15 +20,15 @@ namespace SelreVik.NA.Main.UsualDiffEquation
             double x0 = NAUtil.ValReadFraction(x0Text);
             double y0 = NAUtil.ValReadFraction(y0Text);
             double end = NAUtil.ValReadFraction(endText);
-            int n = Convert.ToInt32(nText.Trim());
             if (end <= x0)
             {
                 MessageBox.Show("终点x应大于x0。");
                 return false;
             }
-            if (n < minSteps)
+            int n;
+            if (!int.TryParse(nText.Trim(), out n) || n < minSteps)
             {
-                MessageBox.Show("步数n不能小于" + minSteps + "。");
+                MessageBox.Show("步数n应为不小于" + minSteps + "的整数。");
                 return false;
             }
             double h = (end - x0) / n;

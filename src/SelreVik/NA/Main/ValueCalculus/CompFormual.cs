@@ -25,13 +25,13 @@ namespace SelreVik.NA.Main.ValueCalculus
                 string strFun = this.txtFun.Text;
                 double down = NAUtil.ValReadFraction(this.textBox2.Text);
                 double up = NAUtil.ValReadFraction(this.textBox3.Text);
-                int n = Convert.ToInt32(this.textBox5.Text.Trim());
                 if (up < down)
                 {
                     MessageBox.Show("上下界值输入有误。");
                     return;
                 }
-                if (n < 1)
+                int n;
+                if (!int.TryParse(this.textBox5.Text.Trim(), out n) || n < 1)
                 {
                     MessageBox.Show("等分数n应为正整数。");
                     return;
