@@ -13,7 +13,7 @@ namespace SelreVik.NA.Main.UC
     /// </summary>
     public class UCFun : UserControl
     {
-        private PictureBox pictureBox1;
+        protected PictureBox pictureBox1;
         private Graphics _graphics = null;
         private Bitmap _bitmap = null;
         private Pen _penCoordinate = new Pen(ConfigValue.ColorCoordinate, 1.5F);
@@ -199,9 +199,7 @@ namespace SelreVik.NA.Main.UC
                     float xCurrent = Convert.ToSingle(OperandMethod.Operand(funY2X, i));
                     float yCurrent = Convert.ToSingle(OperandMethod.Operand(funX2Y, y));
 
-                    // Each sample is drawn as a vertical segment from the x axis to the curve's y
-                    // pixel.
-                    _graphics.DrawLine(_penFun, new PointF(xCurrent, midY), new PointF(xCurrent, yCurrent));
+                    DrawSample(_graphics, vals, new PointF(xLast, yLast), new PointF(xCurrent, yCurrent), midY);
 
 
                     xBegin = i;
@@ -210,6 +208,14 @@ namespace SelreVik.NA.Main.UC
             }
 
             _graphics.Save();
+        }
+
+        /// <summary>
+        /// Each sample is drawn as a vertical segment from the x axis to the curve's y pixel.
+        /// </summary>
+        protected virtual void DrawSample(Graphics graphics, FunValueList vals, PointF last, PointF current, float midY)
+        {
+            graphics.DrawLine(_penFun, new PointF(current.X, midY), current);
         }
 
         /// <summary>
