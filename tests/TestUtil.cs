@@ -55,7 +55,9 @@ namespace NumericalAnalysis.Tests
                 shown.Add(text != null ? (string)text.GetValue(dialog) : string.Join("\n", All(dialog).OfType<Label>().Select(l => l.Text)));
                 string answer = next < answers.Length ? answers[next] : null;
                 next++;
-                TextBox box = All(dialog).OfType<TextBox>().FirstOrDefault();
+                // A file dialog takes the file name in an editable combo box.
+                Control box = All(dialog).FirstOrDefault(c => (c is TextBox && c.Visible)
+                    || (c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList));
                 if (box != null && answer != null)
                     box.Text = answer;
                 List<Button> buttons = All(dialog).OfType<Button>().ToList();
