@@ -66,50 +66,16 @@ namespace SelreVik.NA.Core.Common
                 for (int i = 0; i < k; i++)
                     for (int j = 0; j < k; j++)
                         item[i, j] = A[i, j];
-                double value = Determinant(item);
+                double[,] T = null;
+                int swaps = 0;
+                double value = 0;
+                Subject.Matrix.Determinant(item, ref T, ref swaps, ref value);
                 items.Add(item);
                 values.Add(value);
                 if (!(value > 0))
                     ok = false;
             }
             return ok;
-        }
-
-        /// <summary>
-        /// 列主元消去法求行列式的值
-        /// </summary>
-        private static double Determinant(double[,] A)
-        {
-            int n = A.GetLength(0);
-            double[,] T = (double[,])A.Clone();
-            double det = 1;
-            for (int k = 0; k < n; k++)
-            {
-                int p = k;
-                for (int i = k + 1; i < n; i++)
-                    if (Math.Abs(T[i, k]) > Math.Abs(T[p, k]))
-                        p = i;
-                if (T[p, k] == 0)
-                    return 0;
-                if (p != k)
-                {
-                    det = -det;
-                    for (int j = k; j < n; j++)
-                    {
-                        double t = T[k, j];
-                        T[k, j] = T[p, j];
-                        T[p, j] = t;
-                    }
-                }
-                det *= T[k, k];
-                for (int i = k + 1; i < n; i++)
-                {
-                    double m = T[i, k] / T[k, k];
-                    for (int j = k; j < n; j++)
-                        T[i, j] -= m * T[k, j];
-                }
-            }
-            return det;
         }
 
         /// <summary>
