@@ -10,23 +10,17 @@ namespace NumericalAnalysis.Tests
 {
     public class CommonTests
     {
-        static string Run(string method, string input)
-        {
-            using (var frm = new FrmNA(4))
-                return (string)TestUtil.Call(frm, method, input);
-        }
-
         [Fact]
         public void PositiveDefiniteListsEveryMinorAndTheVerdict()
         {
-            string result = Run("PositiveDefinite", "2 -1 0\n-1 2 -1\n0 -1 2");
+            string result = TestUtil.Command("PositiveDefinite", "2 -1 0\n-1 2 -1\n0 -1 2");
             Assert.Contains("第 1 阶顺序主子式为", result);
             Assert.Contains("其值为 3", result);
             Assert.Contains("第 3 阶顺序主子式为", result);
             Assert.Contains("其值为 4", result);
             Assert.Contains("该矩阵是正定矩阵", result);
 
-            result = Run("PositiveDefinite", "1 2\n2 1");
+            result = TestUtil.Command("PositiveDefinite", "1 2\n2 1");
             Assert.Contains("第 2 阶顺序主子式为", result);
             Assert.Contains("其值为 -3", result);
             Assert.Contains("该矩阵非正定矩阵", result);
@@ -35,7 +29,7 @@ namespace NumericalAnalysis.Tests
         [Fact]
         public void VectorModelGivesTheThreeNorms()
         {
-            string result = Run("VectorModel", "3 -4 0");
+            string result = TestUtil.Command("VectorModel", "3 -4 0");
             Assert.Contains("向量的1范数为 7", result);
             Assert.Contains("向量的2范数为 5", result);
             Assert.Contains("向量的无穷范数为 4", result);
@@ -56,7 +50,7 @@ namespace NumericalAnalysis.Tests
             NAUtil.MatrixModel(new double[,] { { 3, -1 }, { -1, 3 } }, ref S1, ref S2, ref SE, ref SI);
             Assert.Equal(4, S2, 10);
 
-            string result = Run("MatrixModel", "1 2\n3 4");
+            string result = TestUtil.Command("MatrixModel", "1 2\n3 4");
             Assert.Contains("矩阵的1范数为 6", result);
             Assert.Contains("矩阵的无穷范数为 7", result);
         }
@@ -64,9 +58,9 @@ namespace NumericalAnalysis.Tests
         [Fact]
         public void StrictlyDiagonallyDominantListsFailingRows()
         {
-            Assert.Contains("因此该矩阵是严格对角占优矩阵", Run("StrictlyDiagonallyDominantMatrix", "4 1 1\n1 5 2\n0 1 3"));
+            Assert.Contains("因此该矩阵是严格对角占优矩阵", TestUtil.Command("StrictlyDiagonallyDominantMatrix", "4 1 1\n1 5 2\n0 1 3"));
 
-            string result = Run("StrictlyDiagonallyDominantMatrix", "4 1 1\n1 2 1\n0 1 3");
+            string result = TestUtil.Command("StrictlyDiagonallyDominantMatrix", "4 1 1\n1 2 1\n0 1 3");
             Assert.Contains("该矩阵不是严格对角占优矩阵", result);
             Assert.Contains("第 2 行对角元素", result);
             Assert.DoesNotContain("第 1 行对角元素", result);
@@ -117,10 +111,10 @@ namespace NumericalAnalysis.Tests
         [Fact]
         public void MalformedInputGivesItsMessageInTheOutput()
         {
-            Assert.Contains("每行应有 3 个数，而第 2 行有 2 个数", Run("Gauss", "1 2 3\n4 5"));
-            Assert.Contains("第 1 行第 2 个数有误：“a”不是有效的数值", Run("Gauss", "1 a 3\n4 5 6"));
-            Assert.Contains("分母为零", Run("VectorModel", "1 2/0"));
-            Assert.Contains("函数表应为两行", Run("LinerInsert", "0 1"));
+            Assert.Contains("每行应有 3 个数，而第 2 行有 2 个数", TestUtil.Command("Gauss", "1 2 3\n4 5"));
+            Assert.Contains("第 1 行第 2 个数有误：“a”不是有效的数值", TestUtil.Command("Gauss", "1 a 3\n4 5 6"));
+            Assert.Contains("分母为零", TestUtil.Command("VectorModel", "1 2/0"));
+            Assert.Contains("函数表应为两行", TestUtil.Command("LinerInsert", "0 1"));
         }
 
         [Fact]

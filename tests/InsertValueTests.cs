@@ -14,20 +14,6 @@ namespace NumericalAnalysis.Tests
         // y = x^2 + 1 at x = 0 1 2 3
         const string Square = "0 1 2 3\n1 2 5 10";
 
-        /// <summary>
-        /// Runs FrmNA's private command on input, answering its prompts, and closes the plots it opened.
-        /// </summary>
-        static string Run(string method, string input, params string[] answers)
-        {
-            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            string result = null;
-            using (var frm = new FrmNA(4))
-                TestUtil.Answer(() => result = (string)TestUtil.Call(frm, method, input), answers);
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList())
-                f.Close();
-            return result;
-        }
-
         [Theory]
         [InlineData("LinerInsert", Square, "F(x)=-(x-1)+2*x", "F(0.5)=1.5", new[] { "0.5" })]
         [InlineData("ParabolaInsert", Square, "F(x)=0.5*(x-1)*(x-2)-2*x*(x-2)+2.5*x*(x-1)", "F(1.5)=3.25", new[] { "1.5" })]
@@ -45,7 +31,7 @@ namespace NumericalAnalysis.Tests
         [InlineData("MinRideCurve", Square, "F(x)=1+x^2", "F(1.5)=3.25", new[] { "2", "1.5" })]
         public void CommandPrintsTheFunctionAndItsValue(string method, string input, string function, string value, string[] answers)
         {
-            string result = Run(method, input, answers);
+            string result = TestUtil.Command(method, input, answers);
             Assert.Contains(function, result);
             Assert.Contains(value, result);
         }
@@ -178,11 +164,11 @@ namespace NumericalAnalysis.Tests
         public void UnequalStepsAndBadDegreesGiveTheirMessages()
         {
             const string uneven = "0 1 3\n1 2 10";
-            Assert.Equal("牛顿前插公式要求插值节点等距，所给的 x 值不是等距节点，请重新输入。", Run("NewtonINPre", uneven));
-            Assert.Equal("牛顿后插公式要求插值节点等距，所给的 x 值不是等距节点，请重新输入。", Run("NewtonINPost", uneven));
+            Assert.Equal("牛顿前插公式要求插值节点等距，所给的 x 值不是等距节点，请重新输入。", TestUtil.Command("NewtonINPre", uneven));
+            Assert.Equal("牛顿后插公式要求插值节点等距，所给的 x 值不是等距节点，请重新输入。", TestUtil.Command("NewtonINPost", uneven));
 
-            Assert.Equal("数据缺少或拟合曲线次数太高。请修正拟合函数表。", Run("MinRideCurve", Square, "0"));
-            Assert.Equal("数据缺少或拟合曲线次数太高。请修正拟合函数表。", Run("MinRideCurve", Square, "4"));
+            Assert.Equal("数据缺少或拟合曲线次数太高。请修正拟合函数表。", TestUtil.Command("MinRideCurve", Square, "0"));
+            Assert.Equal("数据缺少或拟合曲线次数太高。请修正拟合函数表。", TestUtil.Command("MinRideCurve", Square, "4"));
         }
 
         [Fact]

@@ -15,17 +15,6 @@ namespace NumericalAnalysis.Tests
         const string Swapping = "1 2 10 35\n3 1 1 8\n2 8 1 21";
 
         /// <summary>
-        /// Runs FrmNA's private method on the input, answering its prompts, and returns the output.
-        /// </summary>
-        internal static string Run(string method, string input, params string[] answers)
-        {
-            string result = null;
-            using (var frm = new FrmNA(4))
-                TestUtil.Answer(() => result = (string)TestUtil.Call(frm, method, input), answers);
-            return result;
-        }
-
-        /// <summary>
         /// The values of the output lines "name1 = v", "name2 = v", ... in the order of their index.
         /// </summary>
         internal static double[] Values(string output, string name)
@@ -53,7 +42,7 @@ namespace NumericalAnalysis.Tests
         [InlineData("TierLU", Swapping, "1 2 3", "列主元三角分解法解线性方程组。")]
         public void DirectMethodSolves(string method, string input, string solution, string text)
         {
-            string output = Run(method, input);
+            string output = TestUtil.Command(method, input);
             Assert.Contains(text, output);
             Close(solution.Split(' ').Select(double.Parse).ToArray(), Values(output, "x"), 1e-12);
         }
@@ -64,7 +53,7 @@ namespace NumericalAnalysis.Tests
         [InlineData("IterationSOR", "输入松弛因子 w 为 1.1")]
         public void IterationSolvesToThePrecision(string method, string text)
         {
-            string output = Run(method, Example, "0 0 0 0", "1.1");
+            string output = TestUtil.Command(method, Example, "0 0 0 0", "1.1");
             Assert.Contains(text, output);
             Assert.Matches("迭代次数为 [1-9]", output);
             Close(new double[] { 1, 2, -1, 1 }, Values(output, "x"), 1e-4);
@@ -73,22 +62,22 @@ namespace NumericalAnalysis.Tests
         [Fact]
         public void ZeroPivotStopsPlainGaussButNotColumnPivoting()
         {
-            Assert.Equal("第 1 步消元的主元为零，Gauss消去法不能进行。", Run("Gauss", "0 1 1\n1 1 2"));
-            Close(new double[] { 1, 1 }, Values(Run("GaussTier", "0 1 1\n1 1 2"), "x"), 1e-12);
-            Close(new double[] { 1, 1 }, Values(Run("TierLU", "0 1 1\n1 1 2"), "x"), 1e-12);
+            Assert.Equal("第 1 步消元的主元为零，Gauss消去法不能进行。", TestUtil.Command("Gauss", "0 1 1\n1 1 2"));
+            Close(new double[] { 1, 1 }, Values(TestUtil.Command("GaussTier", "0 1 1\n1 1 2"), "x"), 1e-12);
+            Close(new double[] { 1, 1 }, Values(TestUtil.Command("TierLU", "0 1 1\n1 1 2"), "x"), 1e-12);
 
             // A singular matrix stops every pivoting method; rounding leaves no tiny pivot behind.
             const string singular = "1 2 3 1\n4 5 6 1\n7 8 9 1";
             foreach (string method in new[] { "GaussTier", "GaussFull", "TierLU", "LUBreak" })
-                Assert.Equal("系数矩阵奇异（主元为零），方程组没有唯一解。", Run(method, singular));
+                Assert.Equal("系数矩阵奇异（主元为零），方程组没有唯一解。", TestUtil.Command(method, singular));
 
             // Symmetric but indefinite (eigenvalues 3 and -1), and a zero first pivot.
             foreach (string input in new[] { "1 2 1\n2 1 1", "0 1 1\n1 1 2" })
             {
-                Assert.Equal("系数矩阵不是对称正定矩阵，不能用平方根法求解。", Run("SqrtRoot", input));
-                Assert.Equal("系数矩阵不是对称正定矩阵，不能用平方根法求解。", Run("SqrtRootImprove", input));
+                Assert.Equal("系数矩阵不是对称正定矩阵，不能用平方根法求解。", TestUtil.Command("SqrtRoot", input));
+                Assert.Equal("系数矩阵不是对称正定矩阵，不能用平方根法求解。", TestUtil.Command("SqrtRootImprove", input));
             }
-            Assert.Equal("追赶法第 2 步的除数为零，不能求解。", Run("Chase", "1 1 1\n1 1 1"));
+            Assert.Equal("追赶法第 2 步的除数为零，不能求解。", TestUtil.Command("Chase", "1 1 1\n1 1 1"));
         }
 
         [Fact]
@@ -104,7 +93,7 @@ namespace NumericalAnalysis.Tests
                 Assert.Equal(JS[i] + 1, X[i], 12);
             Assert.Equal(10, B[0, 0]);
 
-            string output = Run("GaussFull", "1 2 10 35\n3 1 1 8\n2 8 1 21");
+            string output = TestUtil.Command("GaussFull", "1 2 10 35\n3 1 1 8\n2 8 1 21");
             Assert.Contains("\r\nx3 = 3\r\nx2 = 2\r\nx1 = 1", output);
         }
 
@@ -127,12 +116,12 @@ namespace NumericalAnalysis.Tests
         public void PromptsRefuseWrongInput()
         {
             const string count = "所给出解x0(1 to 4)的初始值个数与所求解的方程组的未知数个数不一致。";
-            Assert.Equal(count, Run("IterationJacobi", Example, "0 0 0"));
-            Assert.Equal(count, Run("IterationGaussSeidel", Example, new string[] { null }));
+            Assert.Equal(count, TestUtil.Command("IterationJacobi", Example, "0 0 0"));
+            Assert.Equal(count, TestUtil.Command("IterationGaussSeidel", Example, new string[] { null }));
             const string w = "松弛因子 w 输入有误，建议范围在0到2之间。";
-            Assert.Equal(w, Run("IterationSOR", Example, "0 0 0 0", "2.5"));
-            Assert.Equal(w, Run("IterationSOR", Example, "0 0 0 0", "-0.5"));
-            Assert.Equal(count, Run("IterationSOR", Example, "0 0 0 0 0", "1"));
+            Assert.Equal(w, TestUtil.Command("IterationSOR", Example, "0 0 0 0", "2.5"));
+            Assert.Equal(w, TestUtil.Command("IterationSOR", Example, "0 0 0 0", "-0.5"));
+            Assert.Equal(count, TestUtil.Command("IterationSOR", Example, "0 0 0 0 0", "1"));
         }
 
         [Fact]
@@ -141,10 +130,10 @@ namespace NumericalAnalysis.Tests
             // The Jacobi iteration matrix of this system has the spectral radius sqrt(6).
             const string divergent = "1 2 3\n3 1 4";
             string message = "迭代 1000 次后仍未达到精度要求，迭代不收敛。";
-            Assert.Equal(message, Run("IterationJacobi", divergent, "0 0"));
-            Assert.Equal(message, Run("IterationGaussSeidel", divergent, "0 0"));
-            Assert.Equal(message, Run("IterationSOR", divergent, "0 0", "1.5"));
-            Assert.Equal("系数矩阵主对角线上有零元素，不能用此迭代法求解。", Run("IterationJacobi", "0 1 1\n1 1 2", "0 0"));
+            Assert.Equal(message, TestUtil.Command("IterationJacobi", divergent, "0 0"));
+            Assert.Equal(message, TestUtil.Command("IterationGaussSeidel", divergent, "0 0"));
+            Assert.Equal(message, TestUtil.Command("IterationSOR", divergent, "0 0", "1.5"));
+            Assert.Equal("系数矩阵主对角线上有零元素，不能用此迭代法求解。", TestUtil.Command("IterationJacobi", "0 1 1\n1 1 2", "0 0"));
         }
     }
 }

@@ -16,7 +16,7 @@ namespace NumericalAnalysis.Tests
 
         static string Run(string method, params string[] answers)
         {
-            return LinearTests.Run(method, Example, answers);
+            return TestUtil.Command(method, Example, answers);
         }
 
         static double After(string output, string label)
@@ -90,11 +90,11 @@ namespace NumericalAnalysis.Tests
         public void SingularMatrixGivesAMessage()
         {
             const string singular = "1 2 3\n4 5 6\n7 8 9";
-            Assert.Equal("矩阵奇异（行列式为零），不能求逆矩阵。", LinearTests.Run("Inverse", singular));
-            Assert.Equal("矩阵奇异，有零特征值，不能用反幂法。", LinearTests.Run("FanMiMethod", singular, "1 1 1"));
+            Assert.Equal("矩阵奇异（行列式为零），不能求逆矩阵。", TestUtil.Command("Inverse", singular));
+            Assert.Equal("矩阵奇异，有零特征值，不能用反幂法。", TestUtil.Command("FanMiMethod", singular, "1 1 1"));
             // The LU factors of a singular matrix exist when its leading minors up to n-1 do not vanish.
-            Assert.Contains("三角分解后的上三角矩阵U(n,n)为", LinearTests.Run("TriangularDecomposition", singular));
-            Assert.Equal("第 1 阶顺序主子式为零，矩阵不能进行LU三角分解。", LinearTests.Run("TriangularDecomposition", "0 1\n1 0"));
+            Assert.Contains("三角分解后的上三角矩阵U(n,n)为", TestUtil.Command("TriangularDecomposition", singular));
+            Assert.Equal("第 1 阶顺序主子式为零，矩阵不能进行LU三角分解。", TestUtil.Command("TriangularDecomposition", "0 1\n1 0"));
         }
 
         [Fact]
@@ -124,8 +124,8 @@ namespace NumericalAnalysis.Tests
             Assert.Contains("矩阵初始向量值不能是零,系统采用默认值1\r\n" + NATextUtil.FormatVector(new double[] { 1, 1, 1 }), output);
             Assert.Equal("所给出的矩阵非零初始向量u0(1 to 3)的初始值个数与矩阵的阶数不一致。", Run("FanMiMethod", "1 1"));
             // A nilpotent matrix sends the iterate to zero; a rotation has no dominant real eigenvalue.
-            Assert.Equal("迭代向量为零向量，不能继续迭代，请另选初始向量u0。", LinearTests.Run("MiMethod", "0 1\n0 0", "1 1"));
-            Assert.Equal("迭代 1000 次后仍未达到精度要求，迭代不收敛。", LinearTests.Run("MiMethod", "0 -1\n1 0", "1 1"));
+            Assert.Equal("迭代向量为零向量，不能继续迭代，请另选初始向量u0。", TestUtil.Command("MiMethod", "0 1\n0 0", "1 1"));
+            Assert.Equal("迭代 1000 次后仍未达到精度要求，迭代不收敛。", TestUtil.Command("MiMethod", "0 -1\n1 0", "1 1"));
         }
 
         [Fact]

@@ -28,6 +28,21 @@ namespace NumericalAnalysis.Tests
             }
         }
 
+        /// <summary>
+        /// Runs FrmNA's private command on the input as its menu item does, answering its prompts,
+        /// closes the windows it opened (plots) and returns its output.
+        /// </summary>
+        public static string Command(string method, string input, params string[] answers)
+        {
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            string result = null;
+            using (var frm = new SelreVik.NA.Main.FrmNA(4))
+                Answer(() => result = (string)Call(frm, method, input), answers);
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList())
+                f.Close();
+            return result;
+        }
+
         public static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
