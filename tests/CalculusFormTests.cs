@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
+using SelreVik.NA.Core.Config;
 using SelreVik.NA.Main;
 using SelreVik.NA.Main.ValueCalculus;
 using Xunit;
@@ -35,7 +37,18 @@ namespace NumericalAnalysis.Tests
         public void NewtonCotesIntegratesXSquared()
         {
             using (var frm = new NewtonCotes())
-                Assert.Contains("    9", Integrate(frm, "x^2", "0", "3", 1));
+            {
+                // Every row of weights from n = 2 to 8 is exact for x^2.
+                for (int choice = 1; choice < 8; choice++)
+                {
+                    string result = Integrate(frm, "x^2", "0", "3", choice);
+                    Assert.Equal(9, double.Parse(result.Substring(result.LastIndexOf(' ') + 1)), 9);
+                }
+                // The curve is a line through the samples: no bar from the axis up to it.
+                Bitmap bmp = PlotTests.Plot(TestUtil.Field<SelreVik.NA.Main.UC.UCFun>(frm, "ucFun1"));
+                Assert.True(PlotTests.ColourAt(bmp, 2, 4, 3.3, 9.9, ConfigValue.ColorCurve));
+                Assert.False(PlotTests.ColourAt(bmp, 2, 2, 3.3, 9.9, ConfigValue.ColorCurve));
+            }
         }
 
         [Fact]

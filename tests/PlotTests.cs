@@ -18,7 +18,7 @@ namespace NumericalAnalysis.Tests
             return Application.OpenForms.OfType<T>().Last();
         }
 
-        static Bitmap Plot(Control uc)
+        internal static Bitmap Plot(Control uc)
         {
             return (Bitmap)TestUtil.Field<PictureBox>(uc, "pictureBox1").Image;
         }
@@ -27,7 +27,7 @@ namespace NumericalAnalysis.Tests
         /// True when a pixel within 3 of the point (x, y) has colour c; hx and hy are the half-ranges
         /// of the axes (the largest bound plus 10%), mapped onto the bitmap as UCFun does.
         /// </summary>
-        static bool ColourAt(Bitmap bmp, double x, double y, double hx, double hy, Color c)
+        internal static bool ColourAt(Bitmap bmp, double x, double y, double hx, double hy, Color c)
         {
             int col = (int)(bmp.Width / 2 + x / hx * bmp.Width / 2);
             int row = (int)(bmp.Height / 2 - y / hy * bmp.Height / 2);
@@ -56,7 +56,7 @@ namespace NumericalAnalysis.Tests
                 Bitmap bmp = Plot(TestUtil.Field<UCFunNormal>(draw, "ucFunNormal1"));
                 Assert.True(ColourAt(bmp, Math.PI / 2, 1, 3.454, 1.1, ConfigValue.ColorCurve));
                 Assert.True(ColourAt(bmp, -Math.PI / 2, -1, 3.454, 1.1, ConfigValue.ColorCurve));
-                // A line through the samples, not UCFun's bars from the axis up to them.
+                // A line through the samples, not bars from the axis up to them.
                 Assert.False(ColourAt(bmp, Math.PI / 2, 0.5, 3.454, 1.1, ConfigValue.ColorCurve));
             }
             finally

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using System.Drawing;
+using System.Drawing.Imaging;
 using SelreVik.NA.Core.Common;
 using SelreVik.NA.Core.Config;
 
@@ -96,10 +97,13 @@ namespace SelreVik.NA.Main
                 this.pictureBox1.Height = this.ClientSize.Height;
 
                 // A new bitmap sized to the client area is made on every resize, and the plot is
-                // drawn again from scratch.
+                // drawn again from scratch. The previous bitmap and its graphics are released.
+                this._graphics?.Dispose();
+                Bitmap previous = this._bitmap;
                 this._bitmap = new Bitmap(pictureBox1.Width, pictureBox1.Height);
                 this._graphics = Graphics.FromImage(this._bitmap);
                 this.pictureBox1.Image = this._bitmap;
+                previous?.Dispose();
 
                 this.DrawFun(); //重绘函数值
             }
@@ -148,7 +152,9 @@ namespace SelreVik.NA.Main
             }
             else
             {
-                // X Y 各自展示区域
+                // X Y 各自展示区域；处处为 0 的函数没有 y 范围，取 ±1 以免除以 0
+                if (yv == 0)
+                    yv = 1;
                 xMin = xv * -1;
                 xMax = xv;
                 yMin = yv * -1;
@@ -203,10 +209,12 @@ namespace SelreVik.NA.Main
             _graphics.DrawString(NAUtil.FractionDigit(firstirxx).ToString(), this.Font, SystemBrushes.WindowText, new RectangleF(new PointF(px - 3, y0), new SizeF(10, 200)));
             _graphics.DrawString(NAUtil.FractionDigit(firstirnx).ToString(), this.Font, SystemBrushes.WindowText, new RectangleF(new PointF(nx - 3, y0), new SizeF(10, 200)));
 
-            StringFormat str = new StringFormat();
-            str.Alignment = StringAlignment.Far;
-            _graphics.DrawString(NAUtil.FractionDigit(firstirxy).ToString(), this.Font, SystemBrushes.WindowText, x0, py - 5, str);
-            _graphics.DrawString(NAUtil.FractionDigit(firstirny).ToString(), this.Font, SystemBrushes.WindowText, x0, ny - 5, str);
+            using (StringFormat str = new StringFormat())
+            {
+                str.Alignment = StringAlignment.Far;
+                _graphics.DrawString(NAUtil.FractionDigit(firstirxy).ToString(), this.Font, SystemBrushes.WindowText, x0, py - 5, str);
+                _graphics.DrawString(NAUtil.FractionDigit(firstirny).ToString(), this.Font, SystemBrushes.WindowText, x0, ny - 5, str);
+            }
 
             ///画函数曲线
             foreach (FunValueList funItem in DrawFunList)
@@ -238,11 +246,13 @@ namespace SelreVik.NA.Main
 
         private void pictureBox1_Click(object sender, EventArgs e)
         {
-            SaveFileDialog saveFileDialog = new SaveFileDialog();
-            saveFileDialog.Filter = "JPEG (*.jpg)|*.jpg|所有文件 (*.*)|*.*";
-            if (DialogResult.OK == saveFileDialog.ShowDialog())
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {
-                this._bitmap.Save(saveFileDialog.FileName);
+                saveFileDialog.Filter = "JPEG (*.jpg)|*.jpg|所有文件 (*.*)|*.*";
+                if (DialogResult.OK == saveFileDialog.ShowDialog())
+                {
+                    this._bitmap.Save(saveFileDialog.FileName, saveFileDialog.FilterIndex == 1 ? ImageFormat.Jpeg : ImageFormat.Png);
+                }
             }
         }
 

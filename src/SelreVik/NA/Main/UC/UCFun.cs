@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Windows.Forms;
 using SelreVik.NA.Core.Common;
 using SelreVik.NA.Core.Config;
@@ -29,13 +30,16 @@ namespace SelreVik.NA.Main.UC
         /// <summary>
         /// Builds a new bitmap the size of the picture box, then finds the overall x range and the
         /// sampled y range across all curves before any drawing. Axis scaling needs bounds that fit
-        /// every curve.
+        /// every curve. The previous bitmap and its graphics are released once replaced.
         /// </summary>
         public void DrawFun()
         {
+            _graphics?.Dispose();
+            Bitmap previous = _bitmap;
             _bitmap = new Bitmap(pictureBox1.Width, pictureBox1.Height);
             _graphics = Graphics.FromImage(_bitmap);
             pictureBox1.Image = _bitmap;
+            previous?.Dispose();
 
             // These start at opposite extremes, so the first sample of any curve replaces them.
             double xmin = Double.MaxValue;
@@ -128,6 +132,9 @@ namespace SelreVik.NA.Main.UC
             }
             else // 如果不是 XY等量
             {
+                // A curve that is 0 everywhere has no y range; ±1 is shown instead of dividing by 0.
+                if (yCenter == 0)
+                    yCenter = 1;
                 xMin = nCenter * -1;
                 xMax = nCenter;
                 yMin = yCenter * -1;
@@ -177,10 +184,12 @@ namespace SelreVik.NA.Main.UC
             _graphics.DrawString(NAUtil.FractionDigit(y2YMax).ToString(), this.Font, SystemBrushes.WindowText, new RectangleF(new PointF(xMaxX - 3, midY), new SizeF(10, 200)));
             _graphics.DrawString(NAUtil.FractionDigit(y2YMin).ToString(), this.Font, SystemBrushes.WindowText, new RectangleF(new PointF(xMinX - 3, midY), new SizeF(10, 200)));
             // Right-aligned, so the y labels end at the axis instead of covering it.
-            StringFormat strFmt = new StringFormat();
-            strFmt.Alignment = StringAlignment.Far;
-            _graphics.DrawString(NAUtil.FractionDigit(y2XMax).ToString(), this.Font, SystemBrushes.WindowText, midX, yMaxY2 - 5, strFmt);
-            _graphics.DrawString(NAUtil.FractionDigit(y2XMin).ToString(), this.Font, SystemBrushes.WindowText, midX, yMinY2 - 5, strFmt);
+            using (StringFormat strFmt = new StringFormat())
+            {
+                strFmt.Alignment = StringAlignment.Far;
+                _graphics.DrawString(NAUtil.FractionDigit(y2XMax).ToString(), this.Font, SystemBrushes.WindowText, midX, yMaxY2 - 5, strFmt);
+                _graphics.DrawString(NAUtil.FractionDigit(y2XMin).ToString(), this.Font, SystemBrushes.WindowText, midX, yMinY2 - 5, strFmt);
+            }
 
             foreach (FunValueList vals in DrawFunList)
             {
@@ -199,7 +208,7 @@ namespace SelreVik.NA.Main.UC
                     float xCurrent = Convert.ToSingle(OperandMethod.Operand(funY2X, i));
                     float yCurrent = Convert.ToSingle(OperandMethod.Operand(funX2Y, y));
 
-                    DrawSample(_graphics, vals, new PointF(xLast, yLast), new PointF(xCurrent, yCurrent), midY);
+                    DrawSample(_graphics, vals, new PointF(xLast, yLast), new PointF(xCurrent, yCurrent));
 
 
                     xBegin = i;
@@ -211,26 +220,28 @@ namespace SelreVik.NA.Main.UC
         }
 
         /// <summary>
-        /// Each sample is drawn as a vertical segment from the x axis to the curve's y pixel.
+        /// Each sample is joined to the previous one by a line.
         /// </summary>
-        protected virtual void DrawSample(Graphics graphics, FunValueList vals, PointF last, PointF current, float midY)
+        protected virtual void DrawSample(Graphics graphics, FunValueList vals, PointF last, PointF current)
         {
-            graphics.DrawLine(_penFun, new PointF(current.X, midY), current);
+            graphics.DrawLine(_penFun, last, current);
         }
 
         /// <summary>
         /// Clicking before any plot does nothing because there is no bitmap yet. Otherwise the
-        /// current bitmap is written to the chosen file.
+        /// current bitmap is written to the chosen file, as JPEG under the JPEG filter, else PNG.
         /// </summary>
         private void pictureBox1_Click(object sender, EventArgs e)
         {
             if (_bitmap == null)
                 return;
-            SaveFileDialog dialog = new SaveFileDialog();
-            dialog.Filter = "JPEG (*.jpg)|*.jpg|所有文件 (*.*)|*.*";
-            if (DialogResult.OK == dialog.ShowDialog())
+            using (SaveFileDialog dialog = new SaveFileDialog())
             {
-                _bitmap.Save(dialog.FileName);
+                dialog.Filter = "JPEG (*.jpg)|*.jpg|所有文件 (*.*)|*.*";
+                if (DialogResult.OK == dialog.ShowDialog())
+                {
+                    _bitmap.Save(dialog.FileName, dialog.FilterIndex == 1 ? ImageFormat.Jpeg : ImageFormat.Png);
+                }
             }
         }
 

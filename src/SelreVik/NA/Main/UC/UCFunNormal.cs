@@ -29,7 +29,7 @@ namespace SelreVik.NA.Main.UC
         /// <summary>
         /// 把相邻两个采样点连成线，颜色取函数的 PenColor，没有时取曲线颜色
         /// </summary>
-        protected override void DrawSample(Graphics graphics, FunValueList vals, PointF last, PointF current, float midY)
+        protected override void DrawSample(Graphics graphics, FunValueList vals, PointF last, PointF current)
         {
             using (Pen pen = new Pen(vals.PenColor ?? ConfigValue.ColorCurve, 1.5F))
             {

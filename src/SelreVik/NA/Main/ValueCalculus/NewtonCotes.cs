@@ -63,8 +63,8 @@ namespace SelreVik.NA.Main.ValueCalculus
                 C[7, 5] = 0xbad;
                 C[8, 1] = 0x3dd;
                 C[8, 9] = 0x3dd;
-                C[8, 2] = 0x170c;
-                C[8, 8] = 0x170c;
+                C[8, 2] = 0x1700;
+                C[8, 8] = 0x1700;
                 C[8, 3] = -928;
                 C[8, 7] = -928;
                 C[8, 4] = 0x2900;
