@@ -77,18 +77,18 @@ namespace NumericalAnalysis.Tests
         }
 
         [Fact]
-        public void SaveJsonKeepsTheNoticesUnlessTwoEntriesAllSave()
+        public void SaveJsonKeepsTheNoticesWhenAnEntryFailsAndSavesASingleEntry()
         {
             FirstStart(true);
             string before = Notices();
-
-            CallNA("SaveJson", "[{\"C_XH\":9,\"C_NAME\":\"只有一条\",\"C_URL\":\"http://c.example/\"}]");
-            Assert.Equal(before, Notices());
 
             // The second entry repeats the key: the insert fails and the deletion is rolled back.
             CallNA("SaveJson", "[{\"C_XH\":7,\"C_NAME\":\"甲\"},{\"C_XH\":7,\"C_NAME\":\"乙\"}]");
             Assert.Equal(before, Notices());
             Assert.Equal(DateTime.MinValue, new T_SYNCH(1).C_DATE);
+
+            CallNA("SaveJson", "[{\"C_XH\":9,\"C_NAME\":\"只有一条\",\"C_URL\":\"http://c.example/\"}]");
+            Assert.Equal("9 只有一条 http://c.example/ ", Notices());
         }
 
         [Fact]

@@ -67,9 +67,9 @@ namespace SelreVik.NA.Main.Entity
                 DbCore dbCore = null;
                 try
                 {
-                    // Nothing is written unless more than one entry was parsed. Otherwise the
+                    // Nothing is written unless at least one entry was parsed. Otherwise the
                     // stored rows stay as they were.
-                    if (entitys.Count > 1)
+                    if (entitys.Count > 0)
                     {
                         dbCore = new DbCore(BaseEntity.GetDatabaseType(), BaseEntity.GetConnectionString());//标准传入数据库类型和链接字符串
                         dbCore.Open();
