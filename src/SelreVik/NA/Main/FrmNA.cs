@@ -963,9 +963,9 @@ namespace SelreVik.NA.Main
                     + "\r\n当w=1 时，即为高斯—塞德耳迭代法";
                 var wt = Interaction.InputBox(st, "提示", w.ToString("0.0"),
                     Location.X + 100, Location.Y + 100);
-                // w is accepted only in the closed range 0 to 2. Cancel, non-numeric input, or a
-                // value outside the range returns a message.
-                if (string.IsNullOrEmpty(wt) || !double.TryParse(wt, out w) || w < 0 || w > 2)
+                // w is accepted only in the open range 0 to 2, where the iteration can converge.
+                // Cancel, non-numeric input, or a value outside the range returns a message.
+                if (string.IsNullOrEmpty(wt) || !double.TryParse(wt, out w) || w <= 0 || w >= 2)
                 {
                     return "松弛因子 w 输入有误，建议范围在0到2之间。";
                 }
@@ -2770,9 +2770,10 @@ namespace SelreVik.NA.Main
                 try
                 {
                     string json = null;
-                    var sr = new System.IO.StreamReader(webBrowser1.DocumentStream,
-                        Encoding.GetEncoding(webBrowser1.Document.Encoding));
-                    string cnblogs = sr.ReadToEnd();
+                    string cnblogs;
+                    using (var sr = new System.IO.StreamReader(webBrowser1.DocumentStream,
+                        Encoding.GetEncoding(webBrowser1.Document.Encoding)))
+                        cnblogs = sr.ReadToEnd();
                     json = NA_AD.GetECG_ADJson(cnblogs);
                     // A result of 20 characters or fewer counts as not yet loaded. The page is
                     // refreshed and the next tick tries again, so polling continues until a usable
