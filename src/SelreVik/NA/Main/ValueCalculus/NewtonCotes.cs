@@ -37,38 +37,38 @@ namespace SelreVik.NA.Main.ValueCalculus
                 C[3, 3] = 3;
                 C[4, 1] = 7;
                 C[4, 5] = 7;
-                C[4, 2] = 0x20;
-                C[4, 4] = 0x20;
+                C[4, 2] = 32;
+                C[4, 4] = 32;
                 C[4, 3] = 12;
-                C[5, 1] = 0x13;
-                C[5, 6] = 0x13;
-                C[5, 2] = 0x4b;
-                C[5, 5] = 0x4b;
-                C[5, 3] = 0x32;
-                C[5, 4] = 0x32;
-                C[6, 1] = 0x29;
-                C[6, 7] = 0x29;
-                C[6, 2] = 0xd8;
-                C[6, 6] = 0xd8;
-                C[6, 3] = 0x1b;
-                C[6, 4] = 0x110;
-                C[6, 5] = 0x1b;
-                C[7, 1] = 0x2ef;
-                C[7, 8] = 0x2ef;
-                C[7, 2] = 0xdf9;
-                C[7, 7] = 0xdf9;
-                C[7, 3] = 0x52b;
-                C[7, 6] = 0x52b;
-                C[7, 4] = 0xbad;
-                C[7, 5] = 0xbad;
-                C[8, 1] = 0x3dd;
-                C[8, 9] = 0x3dd;
-                C[8, 2] = 0x1700;
-                C[8, 8] = 0x1700;
+                C[5, 1] = 19;
+                C[5, 6] = 19;
+                C[5, 2] = 75;
+                C[5, 5] = 75;
+                C[5, 3] = 50;
+                C[5, 4] = 50;
+                C[6, 1] = 41;
+                C[6, 7] = 41;
+                C[6, 2] = 216;
+                C[6, 6] = 216;
+                C[6, 3] = 27;
+                C[6, 4] = 272;
+                C[6, 5] = 27;
+                C[7, 1] = 751;
+                C[7, 8] = 751;
+                C[7, 2] = 3577;
+                C[7, 7] = 3577;
+                C[7, 3] = 1323;
+                C[7, 6] = 1323;
+                C[7, 4] = 2989;
+                C[7, 5] = 2989;
+                C[8, 1] = 989;
+                C[8, 9] = 989;
+                C[8, 2] = 5888;
+                C[8, 8] = 5888;
                 C[8, 3] = -928;
                 C[8, 7] = -928;
-                C[8, 4] = 0x2900;
-                C[8, 6] = 0x2900;
+                C[8, 4] = 10496;
+                C[8, 6] = 10496;
                 C[8, 5] = -4540;
                 // Parsing or evaluation errors anywhere in this block are logged and shown by the
                 // catch below.
@@ -108,7 +108,7 @@ namespace SelreVik.NA.Main.ValueCalculus
                         }
                     case 5:
                         {
-                            mtmp = 0x120;
+                            mtmp = 288;
                             break;
                         }
                     case 6:
@@ -118,12 +118,12 @@ namespace SelreVik.NA.Main.ValueCalculus
                         }
                     case 7:
                         {
-                            mtmp = 0x4380;
+                            mtmp = 17280;
                             break;
                         }
                     case 8:
                         {
-                            mtmp = 0x6ebe;
+                            mtmp = 28350;
                             break;
                         }
                 }
@@ -184,67 +184,67 @@ namespace SelreVik.NA.Main.ValueCalculus
             this.panel1.SuspendLayout();
             base.SuspendLayout();
             this.label1.AutoSize = true;
-            this.label1.Location = new Point(0x18, 0x12);
+            this.label1.Location = new Point(24, 18);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x34, 15);
+            this.label1.Size = new Size(52, 15);
             this.label1.TabIndex = 0;
             this.label1.Text = "函数式";
-            this.txtFun.Location = new Point(3, 0x2c);
+            this.txtFun.Location = new Point(3, 44);
             this.txtFun.Name = "txtFun";
-            this.txtFun.Size = new Size(360, 0x19);
+            this.txtFun.Size = new Size(360, 25);
             this.txtFun.TabIndex = 1;
             this.label2.AutoSize = true;
-            this.label2.Location = new Point(0x5c, 0x69);
+            this.label2.Location = new Point(92, 105);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0x25, 15);
+            this.label2.Size = new Size(37, 15);
             this.label2.TabIndex = 2;
             this.label2.Text = "下界";
-            this.textBox2.Location = new Point(0x8d, 0x66);
+            this.textBox2.Location = new Point(141, 102);
             this.textBox2.Name = "textBox2";
-            this.textBox2.Size = new Size(0x79, 0x19);
+            this.textBox2.Size = new Size(121, 25);
             this.textBox2.TabIndex = 3;
             this.label3.AutoSize = true;
-            this.label3.Location = new Point(0x5c, 170);
+            this.label3.Location = new Point(92, 170);
             this.label3.Name = "label3";
-            this.label3.Size = new Size(0x25, 15);
+            this.label3.Size = new Size(37, 15);
             this.label3.TabIndex = 4;
             this.label3.Text = "上界";
-            this.textBox3.Location = new Point(0x8d, 160);
+            this.textBox3.Location = new Point(141, 160);
             this.textBox3.Name = "textBox3";
-            this.textBox3.Size = new Size(0x79, 0x19);
+            this.textBox3.Size = new Size(121, 25);
             this.textBox3.TabIndex = 5;
             this.label4.AutoSize = true;
-            this.label4.Location = new Point(0x5c, 220);
+            this.label4.Location = new Point(92, 220);
             this.label4.Name = "label4";
-            this.label4.Size = new Size(0x25, 15);
+            this.label4.Size = new Size(37, 15);
             this.label4.TabIndex = 6;
             this.label4.Text = "等分";
             this.comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBox1.FormattingEnabled = true;
             this.comboBox1.Items.AddRange(new object[] { "1", "2", "3", "4", "5", "6", "7", "8" });
-            this.comboBox1.Location = new Point(0x8d, 0xd4);
+            this.comboBox1.Location = new Point(141, 212);
             this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new Size(0x79, 0x17);
+            this.comboBox1.Size = new Size(121, 23);
             this.comboBox1.TabIndex = 7;
-            this.button1.Location = new Point(0x21, 290);
+            this.button1.Location = new Point(33, 290);
             this.button1.Name = "button1";
-            this.button1.Size = new Size(0x131, 0x17);
+            this.button1.Size = new Size(305, 23);
             this.button1.TabIndex = 8;
             this.button1.Text = "牛顿-柯特斯（Newton-Cotes）积分";
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click);
             this.label5.AutoSize = true;
-            this.label5.Location = new Point(0x2e, 350);
+            this.label5.Location = new Point(46, 350);
             this.label5.Name = "label5";
-            this.label5.Size = new Size(0x43, 15);
+            this.label5.Size = new Size(67, 15);
             this.label5.TabIndex = 9;
             this.label5.Text = "积分结果";
-            this.textBox4.Location = new Point(0x21, 0x179);
+            this.textBox4.Location = new Point(33, 377);
             this.textBox4.Multiline = true;
             this.textBox4.Name = "textBox4";
             this.textBox4.ReadOnly = true;
             this.textBox4.ScrollBars = ScrollBars.Vertical;
-            this.textBox4.Size = new Size(0x131, 0xca);
+            this.textBox4.Size = new Size(305, 202);
             this.textBox4.TabIndex = 10;
             this.panel1.BorderStyle = BorderStyle.FixedSingle;
             this.panel1.Controls.Add(this.textBox4);
@@ -258,7 +258,7 @@ namespace SelreVik.NA.Main.ValueCalculus
             this.panel1.Controls.Add(this.label2);
             this.panel1.Controls.Add(this.txtFun);
             this.panel1.Controls.Add(this.label1);
-            this.panel1.Location = new Point(0x267, 20);
+            this.panel1.Location = new Point(615, 20);
             this.panel1.Name = "panel1";
             this.panel1.Size = new Size(370, 602);
             this.panel1.TabIndex = 1;
@@ -269,7 +269,7 @@ namespace SelreVik.NA.Main.ValueCalculus
             this.ucFun1.TabIndex = 2;
             base.AutoScaleDimensions = new SizeF(8f, 15f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x3e5, 0x29b);
+            base.ClientSize = new Size(997, 667);
             base.Controls.Add(this.ucFun1);
             base.Controls.Add(this.panel1);
             base.FormBorderStyle = FormBorderStyle.FixedDialog;
