@@ -45,11 +45,11 @@ namespace SelreVik.NA.Main.Normal
             InitializeComponent();
             this.btnFun1Color.BackColor = SelreVik.NA.Core.Config.ConfigValue.ColorCurve;
             this.btnFun2Color.BackColor = Color.Blue;
-            this.btnFun3Color.BackColor = Color.FromArgb(Convert.ToInt32(0), Convert.ToInt32(255), Convert.ToInt32(0));
+            this.btnFun3Color.BackColor = Color.FromArgb(0, 255, 0);
             this.btnFun4Color.BackColor = Color.Brown;
             this.btnFun5Color.BackColor = Color.YellowGreen;
-            this.btnFun6Color.BackColor = Color.FromArgb(Convert.ToInt32(128), Convert.ToInt32(128), Convert.ToInt32(0));
-            this.btnFun7Color.BackColor = Color.FromArgb(Convert.ToInt32(0), Convert.ToInt32(128), Convert.ToInt32(128));
+            this.btnFun6Color.BackColor = Color.FromArgb(128, 128, 0);
+            this.btnFun7Color.BackColor = Color.FromArgb(0, 128, 128);
         }
 
         private void button1_Click(object sender, EventArgs e)

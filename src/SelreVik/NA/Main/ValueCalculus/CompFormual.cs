@@ -42,14 +42,14 @@ namespace SelreVik.NA.Main.ValueCalculus
                     MessageBox.Show("复化辛普森公式的等分数n应为偶数。");
                     return;
                 }
-                double h = (up - down) / ((double)n);
+                double h = (up - down) / n;
                 // 节点 x_k = down + k*h 的权：梯形公式为 1,2,2,…,2,1，和乘 h/2；
                 // 辛普森公式为 1,4,2,4,…,2,4,1，和乘 h/3
                 double f = 0.0;
                 for (int k = 0; k <= n; k++)
                 {
-                    int pos = (k == 0 || k == n) ? 1 : (simpson && k % 2 == 1 ? 4 : 2);
-                    f += pos * OperandMethod.Operand(strFun, down + k * h);
+                    int weight = (k == 0 || k == n) ? 1 : (simpson && k % 2 == 1 ? 4 : 2);
+                    f += weight * OperandMethod.Operand(strFun, down + k * h);
                 }
                 f = simpson ? f * h / 3 : f * h / 2;
                 this.textBox4.Text = string.Concat(new object[] { "此函数式在区间[", down, ",", up, "]的积分值是：", Environment.NewLine, "    ", f, Environment.NewLine, Environment.NewLine, this.comboBox1.Text, "，等分数 ", n, "。" });

@@ -73,57 +73,57 @@ namespace SelreVik.NA.Main.ValueCalculus
                 // Parsing or evaluation errors anywhere in this block are logged and shown by the
                 // catch below.
                 double[] x = new double[n + 1];
-                int[] pos = new int[n + 1];
+                int[] weights = new int[n + 1];
                 // Equal bounds are accepted. They give h = 0 and an integral of 0.
                 if (up < down)
                 {
                     MessageBox.Show("上下界值输入有误。");
                     return;
                 }
-                double h = (up - down) / ((double)n);
-                int mtmp = 0;
-                // mtmp is the divisor paired with row n of C. The combo box only offers 1 to 8, so
-                // mtmp is never 0 here.
+                double h = (up - down) / n;
+                int divisor = 0;
+                // The divisor pairs with row n of C. The combo box only offers 1 to 8, so it is
+                // never 0 here.
                 switch (n)
                 {
                     case 1:
                         {
-                            mtmp = 2;
+                            divisor = 2;
                             break;
                         }
                     case 2:
                         {
-                            mtmp = 6;
+                            divisor = 6;
                             break;
                         }
                     case 3:
                         {
-                            mtmp = 8;
+                            divisor = 8;
                             break;
                         }
                     case 4:
                         {
-                            mtmp = 90;
+                            divisor = 90;
                             break;
                         }
                     case 5:
                         {
-                            mtmp = 288;
+                            divisor = 288;
                             break;
                         }
                     case 6:
                         {
-                            mtmp = 840;
+                            divisor = 840;
                             break;
                         }
                     case 7:
                         {
-                            mtmp = 17280;
+                            divisor = 17280;
                             break;
                         }
                     case 8:
                         {
-                            mtmp = 28350;
+                            divisor = 28350;
                             break;
                         }
                 }
@@ -131,18 +131,17 @@ namespace SelreVik.NA.Main.ValueCalculus
                 {
                     // This gives n+1 equally spaced nodes that include both bounds. For example,
                     // [0, 2] with n = 2 gives 0, 1, 2.
-                    x[i] = down + (((double)i) * h);
-                    pos[i] = C[n, i + 1];
+                    x[i] = down + i * h;
+                    weights[i] = C[n, i + 1];
                 }
                 double f = 0.0;
                 for (int k = 0; k <= n; k++)
                 {
-                    double xkvalue = x[k];
-                    f += ((double)pos[k]) * OperandMethod.Operand(strFun, xkvalue);
+                    f += weights[k] * OperandMethod.Operand(strFun, x[k]);
                 }
-                // The result is (up - down) / mtmp * Σ C[n,k+1]·f(x_k). For n = 1 this is (b -
+                // The result is (up - down) / divisor * Σ C[n,k+1]·f(x_k). For n = 1 this is (b -
                 // a)(f(a) + f(b)) / 2. For n = 2 it is (b - a)(f(a) + 4f(mid) + f(b)) / 6.
-                f = (f * (up - down)) / ((double)mtmp);
+                f = (f * (up - down)) / divisor;
                 this.textBox4.Text = string.Concat(new object[] { "此函数式在区间[", down, ",", up, "]的积分值是：", Environment.NewLine, "    ", f });
                 // The list is replaced rather than appended to, so only the function just
                 // integrated is plotted.
