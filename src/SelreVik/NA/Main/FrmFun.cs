@@ -55,12 +55,12 @@ namespace SelreVik.NA.Main
                 // Each function is sampled at countPoint equal steps. For example, Begin 0 and End
                 // 1 give a span of 0.001.
                 double span = (funItem.End - funItem.Begin) / countPoint;
-                double begin = span * 0.8;
+                double tolerance = span * 0.8;
 
                 // The loop allows 0.8 of a step past End, so the End sample is still taken when
                 // the sum drifts slightly above End. In the example above it runs while i <
                 // 1.0008, which is about 1001 samples.
-                for (double i = funItem.Begin; i - funItem.End < begin; i += span)
+                for (double i = funItem.Begin; i - funItem.End < tolerance; i += span)
                 {
                     double ival = OperandMethod.Operand(funItem.FunX, i);
                     if (ival < ymin) { ymin = ival; }
@@ -79,7 +79,7 @@ namespace SelreVik.NA.Main
             pictureBox1.Location = new Point(0, 0);
         }
 
-        private void Form2_Resize(object sender, EventArgs e)
+        private void FrmFun_Resize(object sender, EventArgs e)
         {
             ResizeControlSize();
         }
@@ -111,10 +111,10 @@ namespace SelreVik.NA.Main
 
         private void DrawCoordinateXY(double xMin, double xMax, double yMin, double yMax)
         {
-            double firstirnx = xMin;
-            double firstirxx = xMax;
-            double firstirny = yMin;
-            double firstirxy = yMax;
+            double dataXMin = xMin;
+            double dataXMax = xMax;
+            double dataYMin = yMin;
+            double dataYMax = yMax;
 
             int boxWidth = _bitmap.Width;
             int boxHeight = _bitmap.Height;
@@ -126,11 +126,6 @@ namespace SelreVik.NA.Main
             float pxmax = boxWidth;
             float pymax = boxHeight;
             float pymin = 0;
-
-            double pxmin2 = pxmin;
-            double pxmax2 = pxmax;
-            double pymax2 = pymax;
-            double pymin2 = pymin;
 
             // The ranges are made symmetric about zero so that the origin sits at the centre of
             // the bitmap, where the axes are drawn (x0, y0).
@@ -169,15 +164,15 @@ namespace SelreVik.NA.Main
             yMax = yMax + (Math.Abs(yMax)) * 0.1;
 
             ///重写坐标拟合函数公式
-            string direct = pxmin2 / (xMin - xMax) + "*(x-" + xMax + ")+" + pxmax2 / (xMax - xMin) + "*(x-" + xMin + ")";
+            string toPixelX = pxmin / (xMin - xMax) + "*(x-" + xMax + ")+" + pxmax / (xMax - xMin) + "*(x-" + xMin + ")";
             // The y map is reversed: yMax goes to pymin (the top row) and yMin goes to pymax (the
             // bottom), because pixel y grows downward.
-            string direcy = pymax2 / (yMin - yMax) + "*(x-" + yMax + ")+" + pymin2 / (yMax - yMin) + "*(x-" + yMin + ")";
+            string toPixelY = pymax / (yMin - yMax) + "*(x-" + yMax + ")+" + pymin / (yMax - yMin) + "*(x-" + yMin + ")";
 
             // Concatenating a negative number after an operator gives pairs like "+-". Each pair
             // is collapsed into one operator before the string is evaluated.
-            direct = direct.Replace("+-", "-").Replace("-+", "-").Replace("--", "+").Replace("++", "+");
-            direcy = direcy.Replace("+-", "-").Replace("-+", "-").Replace("--", "+").Replace("++", "+");
+            toPixelX = toPixelX.Replace("+-", "-").Replace("-+", "-").Replace("--", "+").Replace("++", "+");
+            toPixelY = toPixelY.Replace("+-", "-").Replace("-+", "-").Replace("--", "+").Replace("++", "+");
 
             //画出坐标X轴
             _graphics.DrawLine(_penCoordinate, new PointF(pxmin, y0), new PointF(pxmax, y0));
@@ -190,30 +185,30 @@ namespace SelreVik.NA.Main
             _graphics.DrawString("X", this.Font, SystemBrushes.WindowText, pxmax - 10, y0);
             _graphics.DrawString("Y", this.Font, SystemBrushes.WindowText, x0, pymin + 0);
 
-            // Ticks mark the unpadded data extremes saved in firstir*, not the padded or symmetric
+            // Ticks mark the unpadded data extremes saved in data*, not the padded or symmetric
             // range.
-            float px = Convert.ToSingle(OperandMethod.Operand(direct, firstirxx));
-            float py = Convert.ToSingle(OperandMethod.Operand(direcy, firstirxy));
-            float nx = Convert.ToSingle(OperandMethod.Operand(direct, firstirnx));
-            float ny = Convert.ToSingle(OperandMethod.Operand(direcy, firstirny));
+            float xMaxPixel = Convert.ToSingle(OperandMethod.Operand(toPixelX, dataXMax));
+            float yMaxPixel = Convert.ToSingle(OperandMethod.Operand(toPixelY, dataYMax));
+            float xMinPixel = Convert.ToSingle(OperandMethod.Operand(toPixelX, dataXMin));
+            float yMinPixel = Convert.ToSingle(OperandMethod.Operand(toPixelY, dataYMin));
 
             //画出坐标X轴刻度
-            _graphics.DrawLine(_penCoordinate, new PointF(px, y0 - 5), new PointF(px, y0));
-            _graphics.DrawLine(_penCoordinate, new PointF(nx, y0 - 5), new PointF(nx, y0));
+            _graphics.DrawLine(_penCoordinate, new PointF(xMaxPixel, y0 - 5), new PointF(xMaxPixel, y0));
+            _graphics.DrawLine(_penCoordinate, new PointF(xMinPixel, y0 - 5), new PointF(xMinPixel, y0));
 
             //画出坐标Y轴刻度
-            _graphics.DrawLine(_penCoordinate, new PointF(x0, py), new PointF(x0 + 5, py));
-            _graphics.DrawLine(_penCoordinate, new PointF(x0, ny), new PointF(x0 + 5, ny));
+            _graphics.DrawLine(_penCoordinate, new PointF(x0, yMaxPixel), new PointF(x0 + 5, yMaxPixel));
+            _graphics.DrawLine(_penCoordinate, new PointF(x0, yMinPixel), new PointF(x0 + 5, yMinPixel));
 
             //XY周坐标值
-            _graphics.DrawString(NAUtil.FractionDigit(firstirxx).ToString(), this.Font, SystemBrushes.WindowText, new RectangleF(new PointF(px - 3, y0), new SizeF(10, 200)));
-            _graphics.DrawString(NAUtil.FractionDigit(firstirnx).ToString(), this.Font, SystemBrushes.WindowText, new RectangleF(new PointF(nx - 3, y0), new SizeF(10, 200)));
+            _graphics.DrawString(NAUtil.FractionDigit(dataXMax).ToString(), this.Font, SystemBrushes.WindowText, new RectangleF(new PointF(xMaxPixel - 3, y0), new SizeF(10, 200)));
+            _graphics.DrawString(NAUtil.FractionDigit(dataXMin).ToString(), this.Font, SystemBrushes.WindowText, new RectangleF(new PointF(xMinPixel - 3, y0), new SizeF(10, 200)));
 
             using (StringFormat str = new StringFormat())
             {
                 str.Alignment = StringAlignment.Far;
-                _graphics.DrawString(NAUtil.FractionDigit(firstirxy).ToString(), this.Font, SystemBrushes.WindowText, x0, py - 5, str);
-                _graphics.DrawString(NAUtil.FractionDigit(firstirny).ToString(), this.Font, SystemBrushes.WindowText, x0, ny - 5, str);
+                _graphics.DrawString(NAUtil.FractionDigit(dataYMax).ToString(), this.Font, SystemBrushes.WindowText, x0, yMaxPixel - 5, str);
+                _graphics.DrawString(NAUtil.FractionDigit(dataYMin).ToString(), this.Font, SystemBrushes.WindowText, x0, yMinPixel - 5, str);
             }
 
             ///画函数曲线
@@ -221,23 +216,23 @@ namespace SelreVik.NA.Main
             {
                 // Each segment joins the previous sample to the current one. The first pass starts
                 // at Begin and draws a zero-length line.
-                double fX1 = funItem.Begin;
-                double fY1 = OperandMethod.Operand(funItem.FunX, fX1);
+                double xPrevious = funItem.Begin;
+                double yPrevious = OperandMethod.Operand(funItem.FunX, xPrevious);
                 double span = (funItem.End - funItem.Begin) / countPoint;
-                double begin = span * 0.8;
+                double tolerance = span * 0.8;
 
-                for (double i = funItem.Begin; i - funItem.End < begin; i += span)
+                for (double i = funItem.Begin; i - funItem.End < tolerance; i += span)
                 {
-                    double fx2 = OperandMethod.Operand(funItem.FunX, i);
-                    float x1 = Convert.ToSingle(OperandMethod.Operand(direct, fX1));
-                    float y1 = Convert.ToSingle(OperandMethod.Operand(direcy, fY1));
-                    float x2 = Convert.ToSingle(OperandMethod.Operand(direct, i));
-                    float y2 = Convert.ToSingle(OperandMethod.Operand(direcy, fx2));
+                    double y = OperandMethod.Operand(funItem.FunX, i);
+                    float x1 = Convert.ToSingle(OperandMethod.Operand(toPixelX, xPrevious));
+                    float y1 = Convert.ToSingle(OperandMethod.Operand(toPixelY, yPrevious));
+                    float x2 = Convert.ToSingle(OperandMethod.Operand(toPixelX, i));
+                    float y2 = Convert.ToSingle(OperandMethod.Operand(toPixelY, y));
 
                     _graphics.DrawLine(_penFun, new PointF(x1, y1), new PointF(x2, y2));
 
-                    fX1 = i;
-                    fY1 = fx2;
+                    xPrevious = i;
+                    yPrevious = y;
                 }
             }
 
@@ -300,7 +295,7 @@ namespace SelreVik.NA.Main
             this.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
             this.Name = "FrmFun";
             this.Text = "Form2";
-            this.Resize += new System.EventHandler(this.Form2_Resize);
+            this.Resize += new System.EventHandler(this.FrmFun_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
 

@@ -60,8 +60,8 @@ namespace SelreVik.NA.Main.UC
                 // last sample at End is still taken when the repeated float additions land
                 // slightly above or below it, giving 1001 points. If Begin equals End, the step is
                 // 0 and no point is sampled.
-                double end = stepLen * 0.8;
-                for (double i = vals.Begin; (i - vals.End) < end; i = i + stepLen)
+                double tolerance = stepLen * 0.8;
+                for (double i = vals.Begin; (i - vals.End) < tolerance; i = i + stepLen)
                 {
                     double y = OperandMethod.Operand(vals.FunX, i);
                     if (y < ymin)
@@ -94,10 +94,10 @@ namespace SelreVik.NA.Main.UC
         {
             // Keeps the real data bounds before they are made symmetric below. The tick marks and
             // their labels use these real extremes.
-            double y2YMin = xMin;
-            double y2YMax = xMax;
-            double y2XMin = yMin;
-            double y2XMax = yMax;
+            double dataXMin = xMin;
+            double dataXMax = xMax;
+            double dataYMin = yMin;
+            double dataYMax = yMax;
             int bmpWidth = _bitmap.Width;
             int bmpHeight = _bitmap.Height;
             float midX = bmpWidth / 2;
@@ -106,39 +106,31 @@ namespace SelreVik.NA.Main.UC
             float right = bmpWidth;
             float bottom = bmpHeight;
             float top = 0.0f;
-            double labNCenter = left;
-            double labNMax = right;
-            double labNMin = bottom;
-            double labYCenter = top;
             // The origin is always drawn at the bitmap centre, so each axis range is made
             // symmetric about zero from its largest absolute bound.
-            double nMin = Math.Abs(xMin);
-            double nMax = Math.Abs(xMax);
-            double nCenter = Math.Max(nMin, nMax);
-            double yMin2 = Math.Abs(yMin);
-            double yMax2 = Math.Abs(yMax);
-            double yCenter = Math.Max(yMin2, yMax2);
-            double yMaxY;
+            double xHalf = Math.Max(Math.Abs(xMin), Math.Abs(xMax));
+            double yHalf = Math.Max(Math.Abs(yMin), Math.Abs(yMax));
+            double half;
             // In equal-scale mode, both axes share the larger of the two half-ranges, so one unit
             // has the same pixel length on X and Y.
             if (ConfigValue.CoordinateMode == true) // 如果是 XY等量
             {
-                yMaxY = Math.Max(nCenter, yCenter);
+                half = Math.Max(xHalf, yHalf);
 
-                xMin = yMaxY * -1;
-                xMax = yMaxY;
-                yMin = yMaxY * -1;
-                yMax = yMaxY;
+                xMin = half * -1;
+                xMax = half;
+                yMin = half * -1;
+                yMax = half;
             }
             else // 如果不是 XY等量
             {
                 // A curve that is 0 everywhere has no y range; ±1 is shown instead of dividing by 0.
-                if (yCenter == 0)
-                    yCenter = 1;
-                xMin = nCenter * -1;
-                xMax = nCenter;
-                yMin = yCenter * -1;
-                yMax = yCenter;
+                if (yHalf == 0)
+                    yHalf = 1;
+                xMin = xHalf * -1;
+                xMax = xHalf;
+                yMin = yHalf * -1;
+                yMax = yHalf;
             }
 
             // 放大坐标系
@@ -150,20 +142,20 @@ namespace SelreVik.NA.Main.UC
             // Linear map text for OperandMethod: x in [xMin, xMax] goes to [left, right]. The left
             // term is 0 because left is 0. With a width of 600 and a range of ±3.3, x = 0 gives
             // 300.
-            string funY2X = (labNCenter / (xMin - xMax)) + "*"
+            string toPixelX = (left / (xMin - xMax)) + "*"
                     + "(x-" + xMax + ")"
-                    + "+" + (labNMax / (xMax - xMin)) + "*"
+                    + "+" + (right / (xMax - xMin)) + "*"
                     + "(x-" + xMin + ")";
             // Same form for y, but yMin goes to bottom and yMax to top. This flips the axis,
             // because pixel y grows downward.
-            string funX2Y = (labNMin / (yMin - yMax)) + "*"
+            string toPixelY = (bottom / (yMin - yMax)) + "*"
                     + "(x-" + yMax + ")"
-                    + "+" + (labYCenter / (yMax - yMin)) + "*"
+                    + "+" + (top / (yMax - yMin)) + "*"
                     + "(x-" + yMin + ")";
             // Negative numbers joined into the text produce "+-", "--" and similar pairs. These
             // are folded into one sign before the string is parsed.
-            funY2X = funY2X.Replace("+-", "-").Replace("-+", "-").Replace("--", "+").Replace("++", "+");
-            funX2Y = funX2Y.Replace("+-", "-").Replace("-+", "-").Replace("--", "+").Replace("++", "+");
+            toPixelX = toPixelX.Replace("+-", "-").Replace("-+", "-").Replace("--", "+").Replace("++", "+");
+            toPixelY = toPixelY.Replace("+-", "-").Replace("-+", "-").Replace("--", "+").Replace("++", "+");
 
             _graphics.DrawLine(_penCoordinate, new PointF(left, midY), new PointF(right, midY));
             _graphics.DrawLine(_penCoordinate, new PointF(midX, bottom), new PointF(midX, top));
@@ -173,46 +165,46 @@ namespace SelreVik.NA.Main.UC
 
             // Pixel positions of the real x and y extremes, used for the tick marks and value
             // labels.
-            float xMaxX = Convert.ToSingle(OperandMethod.Operand(funY2X, y2YMax));
-            float yMaxY2 = Convert.ToSingle(OperandMethod.Operand(funX2Y, y2XMax));
-            float xMinX = Convert.ToSingle(OperandMethod.Operand(funY2X, y2YMin));
-            float yMinY2 = Convert.ToSingle(OperandMethod.Operand(funX2Y, y2XMin));
-            _graphics.DrawLine(_penCoordinate, new PointF(xMaxX, midY - 5), new PointF(xMaxX, midY));
-            _graphics.DrawLine(_penCoordinate, new PointF(xMinX, midY - 5), new PointF(xMinX, midY));
-            _graphics.DrawLine(_penCoordinate, new PointF(midX, yMaxY2), new PointF(midX + 5, yMaxY2));
-            _graphics.DrawLine(_penCoordinate, new PointF(midX, yMinY2), new PointF(midX + 5, yMinY2));
-            _graphics.DrawString(NAUtil.FractionDigit(y2YMax).ToString(), this.Font, SystemBrushes.WindowText, new RectangleF(new PointF(xMaxX - 3, midY), new SizeF(10, 200)));
-            _graphics.DrawString(NAUtil.FractionDigit(y2YMin).ToString(), this.Font, SystemBrushes.WindowText, new RectangleF(new PointF(xMinX - 3, midY), new SizeF(10, 200)));
+            float xMaxPixel = Convert.ToSingle(OperandMethod.Operand(toPixelX, dataXMax));
+            float yMaxPixel = Convert.ToSingle(OperandMethod.Operand(toPixelY, dataYMax));
+            float xMinPixel = Convert.ToSingle(OperandMethod.Operand(toPixelX, dataXMin));
+            float yMinPixel = Convert.ToSingle(OperandMethod.Operand(toPixelY, dataYMin));
+            _graphics.DrawLine(_penCoordinate, new PointF(xMaxPixel, midY - 5), new PointF(xMaxPixel, midY));
+            _graphics.DrawLine(_penCoordinate, new PointF(xMinPixel, midY - 5), new PointF(xMinPixel, midY));
+            _graphics.DrawLine(_penCoordinate, new PointF(midX, yMaxPixel), new PointF(midX + 5, yMaxPixel));
+            _graphics.DrawLine(_penCoordinate, new PointF(midX, yMinPixel), new PointF(midX + 5, yMinPixel));
+            _graphics.DrawString(NAUtil.FractionDigit(dataXMax).ToString(), this.Font, SystemBrushes.WindowText, new RectangleF(new PointF(xMaxPixel - 3, midY), new SizeF(10, 200)));
+            _graphics.DrawString(NAUtil.FractionDigit(dataXMin).ToString(), this.Font, SystemBrushes.WindowText, new RectangleF(new PointF(xMinPixel - 3, midY), new SizeF(10, 200)));
             // Right-aligned, so the y labels end at the axis instead of covering it.
             using (StringFormat strFmt = new StringFormat())
             {
                 strFmt.Alignment = StringAlignment.Far;
-                _graphics.DrawString(NAUtil.FractionDigit(y2XMax).ToString(), this.Font, SystemBrushes.WindowText, midX, yMaxY2 - 5, strFmt);
-                _graphics.DrawString(NAUtil.FractionDigit(y2XMin).ToString(), this.Font, SystemBrushes.WindowText, midX, yMinY2 - 5, strFmt);
+                _graphics.DrawString(NAUtil.FractionDigit(dataYMax).ToString(), this.Font, SystemBrushes.WindowText, midX, yMaxPixel - 5, strFmt);
+                _graphics.DrawString(NAUtil.FractionDigit(dataYMin).ToString(), this.Font, SystemBrushes.WindowText, midX, yMinPixel - 5, strFmt);
             }
 
             foreach (FunValueList vals in DrawFunList)
             {
-                // xBegin and yBegin carry the previous sample along the loop, starting from the
-                // value at Begin.
-                double xBegin = vals.Begin;
-                double yBegin = OperandMethod.Operand(vals.FunX, xBegin);
+                // xPrevious and yPrevious carry the previous sample along the loop, starting from
+                // the value at Begin.
+                double xPrevious = vals.Begin;
+                double yPrevious = OperandMethod.Operand(vals.FunX, xPrevious);
                 double stepLen = (vals.End - vals.Begin) / countPoint; // 划分 1000 等份
-                double end = stepLen * 0.8;
-                for (double i = xBegin; (i - vals.End) < end; i = i + stepLen)
+                double tolerance = stepLen * 0.8;
+                for (double i = vals.Begin; (i - vals.End) < tolerance; i = i + stepLen)
                 {
                     double y = OperandMethod.Operand(vals.FunX, i);
 
-                    float xLast = Convert.ToSingle(OperandMethod.Operand(funY2X, xBegin));
-                    float yLast = Convert.ToSingle(OperandMethod.Operand(funX2Y, yBegin));
-                    float xCurrent = Convert.ToSingle(OperandMethod.Operand(funY2X, i));
-                    float yCurrent = Convert.ToSingle(OperandMethod.Operand(funX2Y, y));
+                    float xLast = Convert.ToSingle(OperandMethod.Operand(toPixelX, xPrevious));
+                    float yLast = Convert.ToSingle(OperandMethod.Operand(toPixelY, yPrevious));
+                    float xCurrent = Convert.ToSingle(OperandMethod.Operand(toPixelX, i));
+                    float yCurrent = Convert.ToSingle(OperandMethod.Operand(toPixelY, y));
 
                     DrawSample(_graphics, vals, new PointF(xLast, yLast), new PointF(xCurrent, yCurrent));
 
 
-                    xBegin = i;
-                    yBegin = y;
+                    xPrevious = i;
+                    yPrevious = y;
                 }
             }
 
