@@ -851,7 +851,7 @@ namespace SelreVik.NA.Main
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "FrmDemo";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmNA_FormClosed);
-            this.Resize += new System.EventHandler(this.FrmDemo_Resize);
+            this.Resize += new System.EventHandler(this.FrmNA_Resize);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.splitContainer1.Panel1.ResumeLayout(false);

@@ -80,7 +80,7 @@ namespace SelreVik.NA.Main
             timerShowAD.Enabled = true;
         }
 
-        private void FrmDemo_Resize(object sender, EventArgs e)
+        private void FrmNA_Resize(object sender, EventArgs e)
         {
             // The 100-pixel allowance leaves room for the menu strip and the status strip. The
             // output box is 20 pixels narrower than its panel.
@@ -474,7 +474,7 @@ namespace SelreVik.NA.Main
                 if (T != null)
                     result += "\r\n" + Core.Common.NATextUtil.FormatArray(T);
                 result += "\r\n\r\n矩阵的逆为";
-                result += "\r\n" + Core.Common.NATextUtil.FormatArray(IM); ;
+                result += "\r\n" + Core.Common.NATextUtil.FormatArray(IM);
 
                 result += "\r\n\r\n选主元消去法的应用——求矩阵的逆。";
                 return result;
