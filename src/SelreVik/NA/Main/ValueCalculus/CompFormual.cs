@@ -52,7 +52,7 @@ namespace SelreVik.NA.Main.ValueCalculus
                     f += weight * OperandMethod.Operand(strFun, down + k * h);
                 }
                 f = simpson ? f * h / 3 : f * h / 2;
-                this.textBox4.Text = string.Concat(new object[] { "此函数式在区间[", down, ",", up, "]的积分值是：", Environment.NewLine, "    ", f, Environment.NewLine, Environment.NewLine, this.comboBox1.Text, "，等分数 ", n, "。" });
+                this.textBox4.Text = "此函数式在区间[" + down + "," + up + "]的积分值是：" + Environment.NewLine + "    " + f + Environment.NewLine + Environment.NewLine + this.comboBox1.Text + "，等分数 " + n + "。";
                 this.ucFun1.DrawFunList = new List<FunValueList>();
                 this.ucFun1.DrawFunList.Add(new FunValueList(down, up, strFun));
                 this.ucFun1.DrawFun();

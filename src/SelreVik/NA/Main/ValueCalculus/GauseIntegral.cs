@@ -64,7 +64,7 @@ namespace SelreVik.NA.Main.ValueCalculus
                     f += Weights[n - 1][k] * OperandMethod.Operand(strFun, mid + half * Nodes[n - 1][k]);
                 }
                 f = f * half;
-                this.textBox4.Text = string.Concat(new object[] { "此函数式在区间[", down, ",", up, "]的积分值是：", Environment.NewLine, "    ", f, Environment.NewLine, Environment.NewLine, n, "个节点的高斯-勒让德求积公式。" });
+                this.textBox4.Text = "此函数式在区间[" + down + "," + up + "]的积分值是：" + Environment.NewLine + "    " + f + Environment.NewLine + Environment.NewLine + n + "个节点的高斯-勒让德求积公式。";
                 this.ucFun1.DrawFunList = new List<FunValueList>();
                 this.ucFun1.DrawFunList.Add(new FunValueList(down, up, strFun));
                 this.ucFun1.DrawFun();

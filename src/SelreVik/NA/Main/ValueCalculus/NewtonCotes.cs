@@ -142,7 +142,7 @@ namespace SelreVik.NA.Main.ValueCalculus
                 // The result is (up - down) / divisor * Σ C[n,k+1]·f(x_k). For n = 1 this is (b -
                 // a)(f(a) + f(b)) / 2. For n = 2 it is (b - a)(f(a) + 4f(mid) + f(b)) / 6.
                 f = (f * (up - down)) / divisor;
-                this.textBox4.Text = string.Concat(new object[] { "此函数式在区间[", down, ",", up, "]的积分值是：", Environment.NewLine, "    ", f });
+                this.textBox4.Text = "此函数式在区间[" + down + "," + up + "]的积分值是：" + Environment.NewLine + "    " + f;
                 // The list is replaced rather than appended to, so only the function just
                 // integrated is plotted.
                 this.ucFun1.DrawFunList = new List<FunValueList>();
